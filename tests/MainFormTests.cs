@@ -124,6 +124,8 @@ namespace BuzzBox.Tests
 		public void WindowPlacement_SavedOnExit_ComesBack()
 		{
 			Settings.Default.NumVirtualDevs = 0;
+			Settings.Default.Main_Location = Point.Empty;
+			Settings.Default.Save();
 			Application.Idle += MoveAndClose;
 			typeof(MainForm).Assembly.GetType("BuzzBox.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 

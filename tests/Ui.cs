@@ -22,8 +22,14 @@ namespace BuzzBox.Tests
 	{
 		public static readonly string HidDir = Path.Combine(Path.GetTempPath(), "buzzhid-tests-" + Process.GetCurrentProcess().Id);
 
+		private static MainForm s_last = null;
+
 		public static MainForm Open(int dongles, int virtualDevs)
 		{
+			// A test that failed before closing its window leaves it to the next
+			if (s_last != null && !s_last.IsDisposed)
+				Close(s_last);
+
 			Environment.SetEnvironmentVariable("BUZZHID_DIR", HidDir);
 			Environment.SetEnvironmentVariable("BUZZHID_DEVICES", dongles.ToString());
 			Settings.Default.NumVirtualDevs = virtualDevs;
@@ -32,6 +38,7 @@ namespace BuzzBox.Tests
 			MainForm form = new MainForm();
 			form.Show();
 			Application.DoEvents();
+			s_last = form;
 			return form;
 		}
 
