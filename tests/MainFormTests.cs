@@ -142,8 +142,7 @@ namespace BuzzBox.Tests
 			MainForm form = Application.OpenForms.OfType<MainForm>().Single();
 			form.Location = new Point(40, 50);
 			form.Size = new Size(640, 420);
-			form.Close();
-			Settings.Default.PropertyChanged -= (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.CreateDelegate(typeof(System.ComponentModel.PropertyChangedEventHandler), form, "MainForm_PropertyChanged");
+			Ui.Close(form);
 		}
 	}
 }
