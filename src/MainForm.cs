@@ -277,10 +277,9 @@ namespace BuzzBox
 				// wakes collapse into one play.
 				m_audioEvent.WaitOne();
 
+				SoundPlayer player = null;
 				try
 				{
-					// PlaySync runs while holding the lock, so AudioPlayerStop and AudioReload
-					// wait until playback ends or is stopped from elsewhere.
 					Monitor.Enter(m_audioPlayerLock);
 
 					if (m_audioPlayer != null)
@@ -288,7 +287,7 @@ namespace BuzzBox
 						// Stopping first restarts the sound from the beginning rather than
 						// layering it.
 						m_audioPlayer.Stop();
-						m_audioPlayer.PlaySync(); // Blocks this thread
+						player = m_audioPlayer;
 					}
 					else
 					{
@@ -300,6 +299,11 @@ namespace BuzzBox
 				{
 					Monitor.Exit(m_audioPlayerLock);
 				}
+
+				// PlaySync runs outside the lock, so AudioPlayerStop and AudioReload can stop
+				// the sound while it plays.
+				if (player != null)
+					player.PlaySync(); // Blocks this thread
 			}
 		}
 

@@ -1,6 +1,10 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BuzzBox.Properties;
 using Xunit;
@@ -44,6 +48,28 @@ namespace BuzzBox.Tests
 			Assert.Equal(new[] { false, false, false, false }, Ui.LampStates(form));
 			form.BuzzerDownHandler(device, new BuzzerEventArgs(3, BuzzerButtons.Red));
 			Assert.Equal(new[] { false, false, false, true }, Ui.LampStates(form));
+			Ui.Close(form);
+		}
+
+		[Fact]
+		public void Reset_WhileTheWinningSoundPlays_ReturnsAtOnce()
+		{
+			Settings.Default.Audio_Buzzer_Duration = "5";
+			MainForm form = Ui.Open(0, 1);
+			// A slow sound card: once its pipe is full, playing blocks for three seconds
+			string config = Path.Combine(Ui.HidDir, "slow-sound.conf");
+			File.WriteAllText(config, "pcm.!default { type file slave.pcm \"null\" file \"|sleep 3; cat >/dev/null\" }");
+			string previous = Environment.GetEnvironmentVariable("ALSA_CONFIG_PATH");
+			Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", "/usr/share/alsa/alsa.conf:" + config);
+
+			form.BuzzerDownHandler(Virtual(form), new BuzzerEventArgs(0, BuzzerButtons.Red));
+			Thread.Sleep(500);
+			Stopwatch watch = Stopwatch.StartNew();
+			Ui.Click(form, "btnReset");
+			Assert.InRange(watch.ElapsedMilliseconds, 0, 1000);
+
+			Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", previous);
+			Settings.Default.Audio_Buzzer_Duration = "0.4";
 			Ui.Close(form);
 		}
 
