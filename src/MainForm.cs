@@ -255,8 +255,8 @@ namespace BuzzBox
 							layoutTeamNames.Visible = false;
 							layoutScores.Visible = false;
 							MinimumSize = new Size(Width,Height-layoutScores.Height);
+							Height -= layoutScores.Height;
 						}
-						Height -= layoutScores.Height;
 					}
 					break;
 				case "StandardTeamColours":
@@ -1133,8 +1133,8 @@ namespace BuzzBox
 		private void menuHelpAbout_Click(object sender, EventArgs e)
 		{
 			// Show the about box
-			AboutBox ab = new AboutBox();
-			ab.ShowDialog(this);
+			using(AboutBox ab = new AboutBox())
+				ab.ShowDialog(this);
 		}
 
 		private void MainForm_KeyPress(object sender, KeyPressEventArgs e)
@@ -1324,8 +1324,8 @@ namespace BuzzBox
 		private void menuHelpContents_Click(object sender, EventArgs e)
 		{
 			// Show the help text box
-			HelpPage help = new HelpPage();
-			help.ShowDialog(this);
+			using(HelpPage help = new HelpPage())
+				help.ShowDialog(this);
 		}
 
 
